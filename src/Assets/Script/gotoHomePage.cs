@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class gotoHomePage : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	void OnClick(){
+		Application.LoadLevel ("homePage");
+	}
+}

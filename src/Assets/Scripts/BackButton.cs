@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class BackButton : MonoBehaviour
+{
+
+	void Start()
+	{
+
+	}
+
+	void OnMouseDown()
+	{
+		Application.LoadLevel(0);
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class back : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(Input.GetKey (KeyCode.Escape)){
+			if(GameManager.Instance.getSound()){
+				clickSound.Instance.play();
+			}
+			Application.LoadLevel("homePage2");
+		}
+
+	}
+	private void OnClick() {
+		if(GameManager.Instance.getSound()){
+			clickSound.Instance.play();
+		}
+		Application.LoadLevel("homePage2");
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class backgroundSetup : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+        pageManager.instance.closeAllCollider();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+    void OnEnable()
+    {
+        
+    }
+    void OnDisable()
+    {
+        pageManager.instance.openAllCollider();
+    }
+}

@@ -1,0 +1,7 @@
+public enum ObjectType
+{
+    None,
+    Horizontal,
+    Vertical,
+    Universal,
+}
