@@ -40,7 +40,7 @@ public class closePage : MonoBehaviour {
 			else{
                 if (messagePage != null)
                 {
-                    messagePage.GetComponent<showPageTween>().OnClick();
+                    messagePage.GetComponent<scalePageTween>().OnClick();
                 }
 			}
 		}

@@ -1,0 +1,37 @@
+using UnityEngine;
+using Xunit;
+
+// J1: saved data through GameManager over GameUserData / MySerializable and PlayerPrefs.
+public class SaveDataTests : Scene
+{
+    [Fact]
+    public void FirstStartGivesTheStartingValuesAndAChangeSurvivesTheNextStart()
+    {
+        GameManager first = Game();
+
+        Assert.Equal(20, Diamonds());
+        Assert.Equal(500, Coins());
+        Assert.Equal(5, first.getHongXinHome());
+        Assert.Equal(2, first.getZanTingDaoJu1() + first.getZanTingDaoJu2());
+        Assert.Equal(2, first.getHuoyuDaoJu1() + first.getHuoyuDaoJu2());
+        Assert.Equal(2, first.getHongXinDaoju1() + first.getHongXinDaoju2());
+        Assert.Equal(1, first.getNowLevel());
+        Assert.Equal(1, first.getLevel1State());
+        Assert.Equal(5, first.getMapCounter());
+        Assert.Equal(1, first.getNowMapNumber());
+        Assert.True(first.getIsOpenMusic());
+        Assert.True(first.getIsOpenEffectSound());
+
+        first.setJinBi1(300);
+        first.setJinBi2(34);
+        first.reduceHongXinHome(1);
+
+        PlayerLoop.Reset();
+        GameManager second = Game();
+
+        Assert.Same(second, GameManager.Instance);
+        Assert.Equal(334, Coins());
+        Assert.Equal(20, Diamonds());
+        Assert.Equal(4, second.getHongXinHome());
+    }
+}
