@@ -49,6 +49,77 @@ public abstract class Scene
         return Make<GameManager>("GameManager");
     }
 
+    // The home screen's shared objects: settings with its prompts, the sounds and the page manager.
+    protected static util Util(System.Action<util> set = null)
+    {
+        return Make<util>("util", u =>
+        {
+            u.noJBTishiKuang = Obj("page-JinbishiTishi", null, false);
+            u.noZSTishiKuang = Obj("page-ZuanshiTishi", null, false);
+            u.noHongXinTiShiKuang = Obj("page-HongxinshiTishi", null, false);
+            u.startBaoXiangTishi = Obj("page-baoxiangTishi", null, false);
+            u.tuichuYouXiKuang = Obj("page-TuiChushiTishi", null, false);
+            u.tempRoot = Obj("tempRoot");
+            if (set != null)
+            {
+                set(u);
+            }
+        });
+    }
+
+    protected static soundManager Sounds()
+    {
+        return Make<soundManager>("soundManager", s =>
+        {
+            s.gameObject.AddComponent<AudioSource>();
+            foreach (System.Reflection.FieldInfo f in typeof(soundManager).GetFields())
+            {
+                if (f.FieldType == typeof(AudioClip))
+                {
+                    f.SetValue(s, new AudioClip { name = f.Name });
+                }
+            }
+        });
+    }
+
+    // A page manager holding util's prompts and the given pages, with colliders and texts.
+    protected static pageManager Pages(params GameObject[] pages)
+    {
+        System.Collections.Generic.List<GameObject> all = new System.Collections.Generic.List<GameObject>(pages);
+        all.AddRange(new[] { util.Instance.noJBTishiKuang, util.Instance.noZSTishiKuang, util.Instance.noHongXinTiShiKuang, util.Instance.tuichuYouXiKuang });
+        return Make<pageManager>("pageManager", p =>
+        {
+            p.allPage = all.ToArray();
+            p.homePage = Obj("homePage", null, false);
+            p.allCollider = new[] { Add<Collider>(Obj("button1")), Add<Collider>(Obj("button2")) };
+            p.allWenzi = new[] { Obj("wenzi1"), Obj("wenzi2") };
+            p.mapWenzi = new[] { Obj("mapWenzi1"), Obj("mapWenzi2") };
+        });
+    }
+
+    // GameManager, util, sounds and pages, as the home scene holds them.
+    protected static void Home(params GameObject[] pages)
+    {
+        Game();
+        Util();
+        Sounds();
+        Pages(pages);
+    }
+
+    // How many times a clip was played with AudioSource.PlayClipAtPoint.
+    protected static int Played(string clipName)
+    {
+        int count = 0;
+        foreach (GameObject go in PlayerLoop.Objects())
+        {
+            if (go.name == "One shot audio" && go.GetComponent<AudioSource>().clip.name == clipName)
+            {
+                count++;
+            }
+        }
+        return count;
+    }
+
     protected static void Frames(int count)
     {
         for (int i = 0; i < count; i++)

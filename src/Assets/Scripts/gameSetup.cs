@@ -175,7 +175,7 @@ public class gameSetup : MonoBehaviour
         if (Input.GetKey(KeyCode.Escape))
         {
             util.Instance.tuichuYouXiKuang.SetActive(true);
-            pageManager.instance.closeAllPage(util.Instance.noHongXinTiShiKuang);
+            pageManager.instance.closeAllPage(util.Instance.tuichuYouXiKuang);
         }
     }
 
