@@ -190,23 +190,13 @@ public class BattleTests : Scene
         Assert.Equal(x - 0.003f, second.transform.position.x, 4);
     }
 
-    static GameObject ItemButton<T>(string name) where T : Component
-    {
-        GameObject go = Obj(name, null, false);
-        Add<Collider>(go);
-        Add<SpriteRenderer>(go);
-        Add<T>(go);
-        return go;
-    }
-
     [Fact]
     public void FireRainHeartAndPauseItemsAreUsedFromTheSavedCounts()
     {
         Level();
         GameObject rain = Obj("huoyuDaoJu", null, false);
-        GameObject rainButton = ItemButton<huoyu>("huoyu");
+        GameObject rainButton = Button<huoyu>("huoyu");
         rainButton.GetComponent<huoyu>().huoyuDaoJu = rain;
-        rainButton.SetActive(true);
         rainButton.SendMessage("OnMouseDown");
         Assert.Equal(1, GameManager.Instance.getHuoyuDaoJu1() + GameManager.Instance.getHuoyuDaoJu2());
         Assert.True(rain.activeSelf);

@@ -76,13 +76,6 @@ public class HeroTests : Scene
         Assert.True(GameManager.Instance.getHuluwaIsUse());
     }
 
-    static GameObject Button<T>(string name) where T : Component
-    {
-        GameObject go = Obj(name);
-        Add<T>(go);
-        return go;
-    }
-
     [Fact]
     public void BuyingARunnerHeroStoresItAndTheRunnerTakesIt()
     {

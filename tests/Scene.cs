@@ -44,6 +44,16 @@ public abstract class Scene
         return go.AddComponent<T>();
     }
 
+    // An NGUI button or tapped sprite: collider, sprite and the script.
+    protected static GameObject Button<T>(string name) where T : Component
+    {
+        GameObject go = Obj(name);
+        Add<Collider>(go);
+        Add<SpriteRenderer>(go);
+        Add<T>(go);
+        return go;
+    }
+
     protected static GameManager Game()
     {
         return Make<GameManager>("GameManager");

@@ -4,15 +4,6 @@ using Xunit;
 // J11-J13: buying with coins and diamonds, paid purchases through the billing stand-in, closing prompts.
 public class ShopTests : Scene
 {
-    static GameObject Button<T>(string name) where T : Component
-    {
-        GameObject go = Obj(name);
-        Add<Collider>(go);
-        Add<SpriteRenderer>(go);
-        Add<T>(go);
-        return go;
-    }
-
     [Fact]
     public void ItemsCostCoinsOrDiamondsAndTooFewOpenThePromptSpendingNothing()
     {

@@ -262,7 +262,7 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return owner.transform; } }
-        public string tag { get { return owner.tag; } set { owner.tag = value; } }
+        public string tag { get { return owner.tag; } }
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
         public Collider2D collider2D { get { return GetComponent<Collider2D>(); } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }

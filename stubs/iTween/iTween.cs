@@ -8,7 +8,6 @@ public class iTween : MonoBehaviour
 {
     public enum EaseType
     {
-        linear,
         spring,
     }
 
