@@ -132,7 +132,7 @@ public class HomeTests : Scene
     }
 
     [Fact]
-    public void HomeMusicPlaysOnlyWhileSoundIsOn()
+    public void HomeMusicPlaysOnlyWhileMusicIsOn()
     {
         Game();
         AudioSource music = Add<AudioSource>(Obj("music"));
@@ -140,7 +140,7 @@ public class HomeTests : Scene
         Frames(1);
         Assert.True(music.isPlaying);
 
-        GameManager.Instance.SetSound(false);
+        GameManager.Instance.setIsOpenMusic(false);
         Make<homeMuscisetting>("homeMusic", h => h.audioSource = music);
         Frames(1);
         Assert.False(music.isPlaying);
@@ -214,6 +214,10 @@ public class HomeTests : Scene
         Frames(1);
         Assert.All(pageManager.instance.allCollider, c => Assert.False(c.enabled));
 
+        backdrop.SetActive(false);
+        Assert.All(pageManager.instance.allCollider, c => Assert.True(c.enabled));
+        backdrop.SetActive(true);
+        Assert.All(pageManager.instance.allCollider, c => Assert.False(c.enabled));
         backdrop.SetActive(false);
         Assert.All(pageManager.instance.allCollider, c => Assert.True(c.enabled));
     }

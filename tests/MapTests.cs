@@ -124,6 +124,22 @@ public class MapTests : Scene
         Click(back);
         Assert.Equal(1, GameManager.Instance.getNowMapNumber());
         Assert.False(back.gameObject.activeSelf);
+
+        GameManager.Instance.nextMap(2);
+        prompt.SetActive(false);
+        next.maps = new[] { Obj("map1", null, false), Obj("map2", null, false), Obj("map3"), Obj("map4", null, false) };
+        for (int l = 17; l <= 32; l++) typeof(GameManager).GetMethod("setLevel" + l + "Star").Invoke(GameManager.Instance, new object[] { l == 24 ? 2 : 3 });
+        Click(next);
+        Assert.Equal(3, GameManager.Instance.getNowMapNumber());
+        Assert.True(prompt.activeSelf);
+
+        GameManager.Instance.setLevel24Star(3);
+        Click(next);
+        Assert.Equal(4, GameManager.Instance.getNowMapNumber());
+        next.maps[2].SetActive(false); next.maps[3].SetActive(true);
+        Click(next);
+        Assert.Equal(5, GameManager.Instance.getNowMapNumber());
+        Assert.False(next.gameObject.activeSelf);
     }
 
     static goToPage LevelButton(string name, GameObject[] stars, GameObject panel)
@@ -278,6 +294,10 @@ public class MapTests : Scene
         loads(typeof(gotoHomePage), "OnClick", "homePage");
         loads(typeof(back), "OnClick", "homePage2");
         loads(typeof(backToHomepage2), "OnClick", "homePage2");
+        Assert.Equal(9, Played("click"));
+        GameManager.Instance.setIsOpenEffectSound(false);
+        loads(typeof(level1Start), "OnClick", "level1");
+        loads(typeof(back), "OnClick", "homePage2");
         Assert.Equal(9, Played("click"));
 
         Make<gotoScene>("gotoScene", g => g.scene = Obj("home")).gameObject.SendMessage("nextScene");

@@ -59,6 +59,13 @@ public class RunnerTests : Scene
 
         jump.gameObject.SendMessage("OnPress", true);
         Assert.Equal(2, Played("boy"));
+
+        GameManager.Instance.setIsOpenEffectSound(false);
+        Wait(1.2f);
+        jump.gameObject.SendMessage("OnPress", true);
+        Wait(0.4f);
+        Assert.Equal(3f, hero.transform.position.y, 3);
+        Assert.Equal(2, Played("boy"));
     }
 
     [Fact]
@@ -336,6 +343,16 @@ public class RunnerTests : Scene
         wall.tag = "die";
         Touch(flying, wall);
         Assert.False(wall.activeSelf);
+
+        flying.dieSoundEffectClips = die.dieSoundEffectClips; flying.timeCounter = clock; flying.jumps = die.jumps;
+        flying.soreLabel = die.soreLabel; flying.juliLabel = die.juliLabel; flying.background = die.background;
+        flying.levelGenerator = road.gameObject; flying.levelMusic = die.levelMusic;
+        flying.resultPage = Obj("resultPage2", null, false); flying.resultInfo = die.resultInfo;
+        fire.GetComponent<Renderer>().enabled = false;
+        GameManager.Instance.setIsOpenEffectSound(false);
+        Touch(flying, rock);
+        Assert.True(flying.resultPage.activeSelf);
+        Assert.Equal(1, Played("die"));
     }
 
     [Fact]

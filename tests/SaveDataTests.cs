@@ -21,10 +21,13 @@ public class SaveDataTests : Scene
         Assert.Equal(1, first.getNowMapNumber());
         Assert.True(first.getIsOpenMusic());
         Assert.True(first.getIsOpenEffectSound());
+        Assert.Equal(0, first.getWanjiaFenShu1() + first.getWanjiaFenShu2());
 
         first.setJinBi1(300);
         first.setJinBi2(34);
         first.reduceHongXinHome(1);
+        first.setWanjiaFenShu1(0);
+        first.setWanjiaFenShu2(777);
 
         PlayerLoop.Reset();
         GameManager second = Game();
@@ -33,5 +36,6 @@ public class SaveDataTests : Scene
         Assert.Equal(334, Coins());
         Assert.Equal(20, Diamonds());
         Assert.Equal(4, second.getHongXinHome());
+        Assert.Equal(777, second.getWanjiaFenShu1() + second.getWanjiaFenShu2());
     }
 }

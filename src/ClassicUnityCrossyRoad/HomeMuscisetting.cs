@@ -7,7 +7,7 @@ public class homeMuscisetting : MonoBehaviour
 		// Use this for initialization
 		void Start ()
 		{
-				if (GameManager.Instance.getSound ()) {
+				if (GameManager.Instance.getIsOpenMusic ()) {
 						audioSource.Play ();
 			
 				} else {

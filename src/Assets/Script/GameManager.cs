@@ -256,7 +256,7 @@ public class GameManager : MonoBehaviour {
         }
 
 
-        if (this.data.wanjiaFenShu1 <= 0)
+        if (this.data.wanjiaFenShu1 + this.data.wanjiaFenShu2 <= 0)
         {
             this.data.wanjiaFenShu1 = 0;
             this.data.wanjiaFenShu2 = 0;

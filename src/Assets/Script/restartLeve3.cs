@@ -16,7 +16,7 @@ public class restartLeve3 : MonoBehaviour {
 
     void OnClick()
     {
-		if(GameManager.Instance.getSound() == true)
+		if(GameManager.Instance.getIsOpenEffectSound() == true)
 		{
 			clickSound.Instance.play();
 		}

@@ -10,7 +10,7 @@ public class back : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(Input.GetKey (KeyCode.Escape)){
-			if(GameManager.Instance.getSound()){
+			if(GameManager.Instance.getIsOpenEffectSound()){
 				clickSound.Instance.play();
 			}
 			Application.LoadLevel("homePage2");
@@ -18,7 +18,7 @@ public class back : MonoBehaviour {
 
 	}
 	private void OnClick() {
-		if(GameManager.Instance.getSound()){
+		if(GameManager.Instance.getIsOpenEffectSound()){
 			clickSound.Instance.play();
 		}
 		Application.LoadLevel("homePage2");

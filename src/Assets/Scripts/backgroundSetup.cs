@@ -13,7 +13,7 @@ public class backgroundSetup : MonoBehaviour {
 	}
     void OnEnable()
     {
-        
+        pageManager.instance.closeAllCollider();
     }
     void OnDisable()
     {

@@ -70,7 +70,7 @@ public class heroDie : MonoBehaviour {
             	temp.GetComponent<Animator>().enabled = false;
 			}
 			levelGenerator.GetComponent<Transportation>().enabled = false;
-			if(GameManager.Instance.getSound())
+			if(GameManager.Instance.getIsOpenEffectSound())
 			{
 				AudioSource.PlayClipAtPoint(dieSoundEffectClips[0],transform.position);
 			}
@@ -97,7 +97,7 @@ public class heroDie : MonoBehaviour {
 	public IEnumerator resultHelpPlay()
 	{	
 		yield return new WaitForSeconds(0.25f);
-		if(GameManager.Instance.getSound())
+		if(GameManager.Instance.getIsOpenEffectSound())
 		{
 			AudioSource.PlayClipAtPoint(resultHelp,transform.position);
 		}

@@ -77,11 +77,11 @@ public class heroJump1 : MonoBehaviour {
                 }
                 StartCoroutine(restore());
             }
-            if (hero.name.Contains("hero2") && GameManager.Instance.getSound())
+            if (hero.name.Contains("hero2") && GameManager.Instance.getIsOpenEffectSound())
             {
                 AudioSource.PlayClipAtPoint(girlJump, transform.position);
             }
-            else if (GameManager.Instance.getSound())
+            else if (GameManager.Instance.getIsOpenEffectSound())
             {
                 AudioSource.PlayClipAtPoint(boyJump, transform.position);
             }

@@ -24,7 +24,7 @@ public class getSocre : MonoBehaviour {
 			socreTemp=timeCounter.GetTimeSpan();
 			if(socreTemp>gameManager.GetHighScore(int.Parse(level.name.Substring(5))))
 			{
-				if(GameManager.Instance.getSound())
+				if(GameManager.Instance.getIsOpenEffectSound())
 				{
 					AudioSource.PlayClipAtPoint(goodSound,this.transform.position);
 				}

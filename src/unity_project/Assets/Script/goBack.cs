@@ -12,7 +12,7 @@ public class goBack : MonoBehaviour {
 	void Update () {
 		if(Input.GetKey(KeyCode.Escape))
 		{
-			if(GameManager.Instance.getSound())
+			if(GameManager.Instance.getIsOpenEffectSound())
 			{
 				clickSound.Instance.play();
 			}

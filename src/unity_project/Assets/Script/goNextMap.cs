@@ -54,6 +54,28 @@ public class goNextMap : MonoBehaviour {
 			tempStars+=GameManager.Instance.getLevel15Star();
 			tempStars+=GameManager.Instance.getLevel16Star();
 			break;
+		case 3:
+			tempStars=0;
+			tempStars+=GameManager.Instance.getLevel17Star();
+			tempStars+=GameManager.Instance.getLevel18Star();
+			tempStars+=GameManager.Instance.getLevel19Star();
+			tempStars+=GameManager.Instance.getLevel20Star();
+			tempStars+=GameManager.Instance.getLevel21Star();
+			tempStars+=GameManager.Instance.getLevel22Star();
+			tempStars+=GameManager.Instance.getLevel23Star();
+			tempStars+=GameManager.Instance.getLevel24Star();
+			break;
+		case 4:
+			tempStars=0;
+			tempStars+=GameManager.Instance.getLevel25Star();
+			tempStars+=GameManager.Instance.getLevel26Star();
+			tempStars+=GameManager.Instance.getLevel27Star();
+			tempStars+=GameManager.Instance.getLevel28Star();
+			tempStars+=GameManager.Instance.getLevel29Star();
+			tempStars+=GameManager.Instance.getLevel30Star();
+			tempStars+=GameManager.Instance.getLevel31Star();
+			tempStars+=GameManager.Instance.getLevel32Star();
+			break;
 		}
 		if(tempStars==24)
 		{

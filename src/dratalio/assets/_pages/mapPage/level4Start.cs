@@ -14,7 +14,7 @@ public class level4Start : MonoBehaviour {
 
     void OnClick()
     {
-        if (GameManager.Instance.getSound()) {
+        if (GameManager.Instance.getIsOpenEffectSound()) {
             clickSound.Instance.play();
         }
         Application.LoadLevel("level4");
