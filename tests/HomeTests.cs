@@ -89,7 +89,7 @@ public class HomeTests : Scene
         Assert.True(util.Instance.tuichuYouXiKuang.activeSelf);
 
         DateTime now = DateTime.Now;
-        GameManager.Instance.setCountFenShuTime(now.Day * 86400 + now.Hour * 3600 + now.Minute * 60 + now.Second - 432000);
+        GameManager.Instance.setCountFenShuTime((int)(now.AddDays(-5) - new DateTime(2000, 1, 1)).TotalSeconds);
         PlayerLoop.Reset();
         Home();
         g = HomeScreen();

@@ -37,5 +37,36 @@ public class SaveDataTests : Scene
         Assert.Equal(20, Diamonds());
         Assert.Equal(4, second.getHongXinHome());
         Assert.Equal(777, second.getWanjiaFenShu1() + second.getWanjiaFenShu2());
+
+        second.ResetData();
+        second.setNowLevel(1);
+        Assert.Equal(0, second.getHongXinHome());
+        PlayerLoop.Reset();
+        GameManager third = Game();
+        Assert.Equal(500, Coins());
+        Assert.Equal(5, third.getHongXinHome());
+        Assert.Equal(0, third.getWanjiaFenShu1() + third.getWanjiaFenShu2());
+
+        new Tuning().Load();
+        Tuning tuning = new Tuning { speed = 1.5, steps = new[] { 0.25, 2 }, lives = 3 };
+        tuning.Save();
+        Tuning loaded = new Tuning();
+        loaded.Load();
+        Assert.Equal(1.5, loaded.speed);
+        Assert.Equal(new[] { 0.25, 2 }, loaded.steps);
+        Assert.Equal(3, loaded.lives);
+    }
+
+    // Saved data of another kind, with the double, double array and short properties MySerializable takes.
+    class Tuning : MySerializable
+    {
+        public double speed { get; set; }
+        public double[] steps { get; set; }
+        public short lives { get; set; }
+
+        public Tuning()
+        {
+            steps = new double[2];
+        }
     }
 }

@@ -3392,9 +3392,9 @@ public class GameManager : MonoBehaviour {
 
     public void ResetData()
     {
-        // Create a new GameUserData and save it with its defaults
-        GameUserData data = new GameUserData();
-        data.Save();
+        // Replace the data with a new GameUserData and save it with its defaults
+        this.data = new GameUserData();
+        this.data.Save();
     }
 
     public void SetSound(bool open)

@@ -213,7 +213,7 @@ public class gameSetup : MonoBehaviour
     void initPaiHangBang()
     {
         nowTime = DateTime.Now;
-        old = nowTime.Day * 86400 + nowTime.Hour * 3600 + nowTime.Minute * 60 + nowTime.Second;
+        old = (int)(nowTime - new DateTime(2000, 1, 1)).TotalSeconds;
 
         if (old - GameManager.Instance.getCountFenShuTime() >= 432000 || GameManager.Instance.getCountFenShuTime() <= 0)
         {
@@ -672,7 +672,7 @@ public class gameSetup : MonoBehaviour
             GameManager.Instance.setWanjiaFenShu1(0);
             GameManager.Instance.setWanjiaFenShu2(0);
 
-            GameManager.Instance.setCountFenShuTime(nowTime.Day * 86400 + nowTime.Hour * 3600 + nowTime.Minute * 60 + nowTime.Second);
+            GameManager.Instance.setCountFenShuTime((int)(nowTime - new DateTime(2000, 1, 1)).TotalSeconds);
         }
 
     }

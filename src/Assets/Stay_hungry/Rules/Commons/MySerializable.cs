@@ -37,7 +37,7 @@ public class MySerializable
     {
         if (pi.PropertyType == typeof(int) || pi.PropertyType == typeof(short))
         {
-            pi.SetValue(this, PlayerPrefs.GetInt(pi.Name, -1), null);
+            pi.SetValue(this, Convert.ChangeType(PlayerPrefs.GetInt(pi.Name, -1), pi.PropertyType), null);
         }
         else if (pi.PropertyType == typeof(bool))
         {
@@ -105,7 +105,7 @@ public class MySerializable
     {
         if (pi.PropertyType == typeof(int) || pi.PropertyType == typeof(short))
         {
-            PlayerPrefs.SetInt(pi.Name, (int)pi.GetValue(this, null));
+            PlayerPrefs.SetInt(pi.Name, Convert.ToInt32(pi.GetValue(this, null)));
         }
         else if (pi.PropertyType == typeof(bool))
         {
@@ -118,7 +118,7 @@ public class MySerializable
         }
         else if (pi.PropertyType == typeof(double) || pi.PropertyType == typeof(float))
         {
-            PlayerPrefs.SetFloat(pi.Name, (float)pi.GetValue(this, null));
+            PlayerPrefs.SetFloat(pi.Name, Convert.ToSingle(pi.GetValue(this, null)));
         }
         else if (pi.PropertyType == typeof(int[]) || pi.PropertyType == typeof(short[]))
         {
@@ -127,7 +127,7 @@ public class MySerializable
             PlayerPrefs.SetInt(strLength, array.Length);
             for (int i = 0; i < array.Length; i++)
             {
-                PlayerPrefs.SetInt(pi.Name + i.ToString(), (int)array.GetValue(i));
+                PlayerPrefs.SetInt(pi.Name + i.ToString(), Convert.ToInt32(array.GetValue(i)));
             }
         }
         else if (pi.PropertyType == typeof(string[]))
@@ -147,7 +147,7 @@ public class MySerializable
             PlayerPrefs.SetInt(strLength, array.Length);
             for (int i = 0; i < array.Length; i++)
             {
-                PlayerPrefs.SetFloat(pi.Name + i.ToString(), (float)array.GetValue(i));
+                PlayerPrefs.SetFloat(pi.Name + i.ToString(), Convert.ToSingle(array.GetValue(i)));
             }
         }
         else
