@@ -97,6 +97,13 @@ public class BattleTests : Scene
         Assert.False(enemy);
         Transform coins = util.Instance.tempRoot.transform.FindChild("jinbiRoot");
         Assert.True(coins.gameObject.activeSelf);
+
+        util.Instance.diren13Zhu = 40;
+        util.Instance.diren38ZhuangJiaYouLing = 77;
+        direnBlood ghost = Enemy(Group(), "direnZhuangJiaYouLing_0");
+        Wait(0.6f);
+        Hit(ghost, Weapon("1_putong"));
+        Assert.Equal(1 - 5f / 80, Bar(ghost), 4);
     }
 
     [Fact]
@@ -158,6 +165,13 @@ public class BattleTests : Scene
         }
         Assert.False(enemy);
         Assert.True(util.Instance.tempRoot.transform.FindChild("jinbiRoot").gameObject.activeSelf);
+
+        util.Instance.diren13Zhu = 40;
+        util.Instance.diren38ZhuangJiaYouLing = 77;
+        direnBlood ghost = Enemy(Group(), "direnZhuangJiaYouLing_0");
+        Frames(1);
+        ghost.chixuDu.SendMessage("jianXue");
+        Assert.Equal(1 - 5f / 81, Bar(ghost), 4);
     }
 
     [Fact]

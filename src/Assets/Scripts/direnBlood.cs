@@ -610,7 +610,7 @@ public class direnBlood : MonoBehaviour {
 			else if (gameObject.name.Contains ("Gou")) {
 			direnBooldZhi = util.Instance.diren12Gou+starLevel;
 		}
-			else if (gameObject.name.Contains ("direnZhu")) {
+			else if (gameObject.name.Contains ("direnZhu") && !gameObject.name.Contains ("direnZhuangJiaYouLing")) {
 			direnBooldZhi = util.Instance.diren13Zhu+starLevel;
 		}
 			else if (gameObject.name.Contains ("Lang")) {

@@ -540,7 +540,7 @@ public class zhongDu : MonoBehaviour
 		{
 			direnBooldZhi = util.Instance.diren12Gou+py1;
 		}
-		else if(direnBlood.name.Contains("direnZhu") == true)
+		else if(direnBlood.name.Contains("direnZhu") == true && direnBlood.name.Contains("direnZhuangJiaYouLing") == false)
 		{
 			direnBooldZhi = util.Instance.diren13Zhu+py1;
 		}
