@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J17-J20: enemy health, poison, marching and targeting, battle items.
+// Enemy health, poison, marching and targeting, battle items.
 public class BattleTests : Scene
 {
     static void Level()

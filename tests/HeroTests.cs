@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// J14-J16: heroes, hero upgrade, weapon upgrade.
+// Heroes, hero upgrade, weapon upgrade.
 public class HeroTests : Scene
 {
     // Sets every GameObject and text field of a script to a new object of that name.

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J2-J5: home screen, home counters, settings, sounds.
+// Home screen, home counters, settings, sounds.
 public class HomeTests : Scene
 {
     const int PlayerIndex = 200;

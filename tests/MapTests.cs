@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J6-J10: map page, map paging, level pick, entering a level, scene changes.
+// Map page, map paging, level pick, entering a level, scene changes.
 public class MapTests : Scene
 {
     static GameObject[] Objs(string name, int count, bool active = false)

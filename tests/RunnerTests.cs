@@ -3,7 +3,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// J21-J23: the runner level: running and jumping, pick-ups, death and score.
+// The runner level: running and jumping, pick-ups, death and score.
 public class RunnerTests : Scene
 {
     static AudioClip Clip(string name)

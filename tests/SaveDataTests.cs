@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J1: saved data through GameManager over GameUserData / MySerializable and PlayerPrefs.
+// Saved data through GameManager over GameUserData / MySerializable and PlayerPrefs.
 public class SaveDataTests : Scene
 {
     [Fact]

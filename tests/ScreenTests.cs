@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// J24-J28: pause, results, screen helpers, columns, mouse look.
+// Pause, results, screen helpers, columns, mouse look.
 public class ScreenTests : Scene
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J11-J13: buying with coins and diamonds, paid purchases through the billing stand-in, closing prompts.
+// Buying with coins and diamonds, paid purchases through the billing stand-in, closing prompts.
 public class ShopTests : Scene
 {
     [Fact]
