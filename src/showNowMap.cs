@@ -59,7 +59,7 @@ public class showNowMap : MonoBehaviour {
 	public maoxianMoshiSetup maoxianMoshiSetup;
 
 	// Use this for initialization
-	internal void Start () {
+	void Start () {
 		setupLevel ();
 		level1Update();
 		level2Update();
@@ -143,7 +143,7 @@ public class showNowMap : MonoBehaviour {
 		moShiSetup ();
 	}
 
-	internal void moShiSetup ()
+	void moShiSetup ()
 	{
 		if (GameManager.Instance.getNowLevel () < 9 || !GameManager.Instance.getIsTiaoZhan ()) {
 				maoxianMoshiSetup.OnClick ();

@@ -34,7 +34,7 @@ public class scalePageTween : MonoBehaviour
     }
 
     // 给当前对象添加动画
-    internal void OnClick()
+    public void OnClick()
     {
 		if( !this.name.Contains("event") )
 		{

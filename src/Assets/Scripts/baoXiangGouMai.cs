@@ -11,7 +11,7 @@ public class baoXiangGouMai : MonoBehaviour {
 	void Update () {
 	
 	}
-    internal void OnClick()
+    public void OnClick()
     {
         soundManager.instance.playOnclickSound();
         baoxiangTishi.SetActive(true);

@@ -22,11 +22,11 @@ public class closeRenderer : MonoBehaviour {
             Invoke("destroyMe",3f);
         }
 	}
-    internal void destroyMe()
+    void destroyMe()
     {
         Destroy(gameObject);
     }
-	internal void closeAnimation(){
+	void closeAnimation(){
 		gameObject.GetComponent<SpriteRenderer>().enabled = false;
 		gameObject.GetComponent<BoxCollider2D>().enabled = false;
 		objAnimator.SetTrigger("miss");

@@ -41,7 +41,7 @@ public class direnMove : MonoBehaviour
         }
     }
 
-    internal void removeObj(GameObject obj)
+    public void removeObj(GameObject obj)
     {
         for (int i = 0; i < diren.Length; i++)
         {
@@ -53,7 +53,7 @@ public class direnMove : MonoBehaviour
         }
     }
 
-    internal void setObj(GameObject obj)
+    public void setObj(GameObject obj)
     {
         int tempI = int.Parse(obj.name.Split(new char[] { '_' })[1]);
         diren[tempI] = obj;
