@@ -22,11 +22,11 @@ public class playerLevelManager : MonoBehaviour {
 		tempLevel = tempJingYanZhi / 2000 +  1;
 		if(tempLevel == 1)
 		{
-			tempJindu = ((float)tempJingYanZhi / 2000f);
+			tempJindu = tempJingYanZhi / 2000f;
 		}
 		else
 		{
-			tempJindu = (float)(tempJingYanZhi % 2000) / 2000f;
+			tempJindu = (tempJingYanZhi % 2000) / 2000f;
 		}
 		
 		jindutiao.GetComponent<UISlider>().sliderValue = tempJindu;

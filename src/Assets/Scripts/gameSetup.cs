@@ -223,7 +223,7 @@ public class gameSetup : MonoBehaviour
             for (int i1 = 0; i1 < tempName.Length; i1++)
             {
                 tempName[i1] = UnityEngine.Random.Range(0, 112);
-                fenshuTemp.Add((int)UnityEngine.Random.Range(12345678, 987654321));
+                fenshuTemp.Add(UnityEngine.Random.Range(12345678, 987654321));
             }
 
             fenshuTemp.Add(GameManager.Instance.getWanjiaFenShu1() + GameManager.Instance.getWanjiaFenShu2());

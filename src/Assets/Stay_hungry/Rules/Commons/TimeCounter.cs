@@ -139,7 +139,7 @@ public class TimeCounter : MonoBehaviour
             finished = this.finishedTime;
         }
 
-        return (float)((finished - this.startTime).TotalSeconds - this.pausedSeconds); ;
+        return (float)((finished - this.startTime).TotalSeconds - this.pausedSeconds);
     }
 
     public string GetTimeSpanString()
