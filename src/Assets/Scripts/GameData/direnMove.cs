@@ -24,7 +24,7 @@ public class direnMove : MonoBehaviour
         this.diren = new GameObject[counter];
         foreach (Transform trans in this.transform)
         {
-            tempIndex = int.Parse(trans.gameObject.name.Split(new char[] { '_' })[1]);
+            tempIndex = int.Parse(trans.gameObject.name.Split('_')[1]);
             this.diren[tempIndex] = trans.gameObject;
         }
     }
@@ -34,7 +34,7 @@ public class direnMove : MonoBehaviour
     {
         foreach (GameObject obj in diren)
         {
-            if (!(obj == null))
+            if (obj != null)
             {
                 obj.transform.position = new Vector3(obj.transform.position.x - speed, obj.transform.position.y, obj.transform.position.z);
             }
@@ -55,7 +55,7 @@ public class direnMove : MonoBehaviour
 
     public void setObj(GameObject obj)
     {
-        int tempI = int.Parse(obj.name.Split(new char[] { '_' })[1]);
+        int tempI = int.Parse(obj.name.Split('_')[1]);
         diren[tempI] = obj;
     }
 }
