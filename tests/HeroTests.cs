@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -144,7 +145,7 @@ public class HeroTests : Scene
         TextMesh cost = Make<TextMesh>("allHero_shengjiXiaoHao_wenzi");
         TextMesh level = Make<TextMesh>("allHero_level_wenzi");
         TextMesh damage = Make<TextMesh>("allHero_shanghai_wenzi");
-        System.Action<heroShengji> panel = h =>
+        Action<heroShengji> panel = h =>
         {
             h.allHero_wenzi = name;
             h.allHero_shengjiXiaoHao_wenzi = cost;

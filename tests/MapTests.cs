@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,7 +18,7 @@ public class MapTests : Scene
         GameObject challenge = Obj("tiaozhan", null, false);
         return Make<showNowMap>("mapPage", m =>
         {
-            foreach (System.Reflection.FieldInfo f in typeof(showNowMap).GetFields())
+            foreach (FieldInfo f in typeof(showNowMap).GetFields())
             {
                 if (f.FieldType == typeof(GameObject[]))
                 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using UnityEngine;
@@ -38,7 +39,7 @@ public class RunnerTests : Scene
         Game();
         Util();
         AudioSource music = LevelMusic();
-        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new System.Collections.Generic.List<GameObject>(); t.activeElements = new System.Collections.Generic.List<GameObject>(); });
+        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new List<GameObject>(); t.activeElements = new List<GameObject>(); });
         GameObject hero = Obj("hero1");
         GameObject hint = Obj("tishi");
         Add<Renderer>(hint);
@@ -74,7 +75,7 @@ public class RunnerTests : Scene
         Game();
         Util(u => u.chongciFlag = true);
         LevelMusic();
-        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new System.Collections.Generic.List<GameObject>(); t.activeElements = new System.Collections.Generic.List<GameObject>(); });
+        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new List<GameObject>(); t.activeElements = new List<GameObject>(); });
         GameObject hero = Obj("hero2");
         GameObject fire = Obj("huoyan", hero);
         Add<Renderer>(fire);
@@ -126,7 +127,7 @@ public class RunnerTests : Scene
         GameObject group = Obj("obstacles1");
         Add<Obstacles>(group);
         GameObject rock = Obj("rock", group, false);
-        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new System.Collections.Generic.List<GameObject> { group }; t.activeElements = new System.Collections.Generic.List<GameObject>(); t.speed = 5; });
+        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new List<GameObject> { group }; t.activeElements = new List<GameObject>(); t.speed = 5; });
         road.generation();
         Assert.True(rock.activeSelf);
         Assert.Equal(new[] { group }, road.activeElements);
@@ -294,7 +295,7 @@ public class RunnerTests : Scene
         GameObject shield;
         heroDie die = Hero("hero1", out shield);
         Animator background = Add<Animator>(Obj("background"));
-        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new System.Collections.Generic.List<GameObject>(); t.activeElements = new System.Collections.Generic.List<GameObject>(); });
+        Transportation road = Make<Transportation>("levelGenerator", t => { t.gObj = new List<GameObject>(); t.activeElements = new List<GameObject>(); });
         TimeCounter clock = Make<TimeCounter>("timeCounter", t => { t.countOnStart = true; t.label = Make<UILabel>("time"); });
         die.Heros = new[] { die.gameObject };
         die.dieSoundEffectClips = new[] { Clip("die") };

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -60,7 +62,7 @@ public abstract class Scene
     }
 
     // The home screen's shared objects: settings with its prompts, the sounds and the page manager.
-    protected static util Util(System.Action<util> set = null)
+    protected static util Util(Action<util> set = null)
     {
         return Make<util>("util", u =>
         {
@@ -82,7 +84,7 @@ public abstract class Scene
         return Make<soundManager>("soundManager", s =>
         {
             s.gameObject.AddComponent<AudioSource>();
-            foreach (System.Reflection.FieldInfo f in typeof(soundManager).GetFields())
+            foreach (FieldInfo f in typeof(soundManager).GetFields())
             {
                 if (f.FieldType == typeof(AudioClip))
                 {
@@ -95,7 +97,7 @@ public abstract class Scene
     // A page manager holding util's prompts and the given pages, with colliders and texts.
     protected static pageManager Pages(params GameObject[] pages)
     {
-        System.Collections.Generic.List<GameObject> all = new System.Collections.Generic.List<GameObject>(pages);
+        List<GameObject> all = new List<GameObject>(pages);
         all.AddRange(new[] { util.Instance.noJBTishiKuang, util.Instance.noZSTishiKuang, util.Instance.noHongXinTiShiKuang, util.Instance.tuichuYouXiKuang });
         return Make<pageManager>("pageManager", p =>
         {
