@@ -16,12 +16,12 @@ public class clickGotoScene : MonoBehaviour {
 	}
 	private void OnClick() {
         soundManager.instance.playOnclickSound();
-        getHuluwaLevel();
+        gotoScene();
 
 	}
 	
 
-    void getHuluwaLevel()
+    void gotoScene()
     {
         if (scene.name.Contains("level"))
         {

@@ -21,8 +21,8 @@ public class zhanchangHongxin : MonoBehaviour {
 	{
 		if(obj.name.Contains("hongxinDaoJu"))
 		{
-			int py1 = (int.Parse(hongxinWenzi.text.Split('X')[1]))+1;
-			hongxinWenzi.text = "X"+py1;
+			int hongxinShuLiang = int.Parse(hongxinWenzi.text.Split('X')[1])+1;
+			hongxinWenzi.text = "X"+hongxinShuLiang;
 			Destroy(obj.gameObject);
 			loseTrigger.getHongXin();
 		}
