@@ -4,8 +4,6 @@ using System.Collections;
 public class xiaoHuiLaoShu : MonoBehaviour {
 	
 	private Transform tempObj;
-	public xiaoHuiLaoShu(){
-	}
 	void Start () 
 	{
 	}

@@ -4,10 +4,6 @@ using System.Reflection;
 
 public class MySerializable
 {
-    public MySerializable()
-    {
-    }
-
     public virtual void Init()
     {
     }
