@@ -32,8 +32,8 @@ public class heroSlide : MonoBehaviour
 		void OnPress (bool isDown)
 		{
 				if (isDown) {
-						int ms = Random.Range (0, jumpSoundEffectClips.Length);
-						AudioSource.PlayClipAtPoint (jumpSoundEffectClips [ms], transform.position);
+						int sound = Random.Range (0, jumpSoundEffectClips.Length);
+						AudioSource.PlayClipAtPoint (jumpSoundEffectClips [sound], transform.position);
 						hero_animator.SetTrigger ("slide");
 				} else if (!isDown) {
 						hero_animator.SetTrigger ("run");

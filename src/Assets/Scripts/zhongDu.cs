@@ -67,208 +67,208 @@ public class zhongDu : MonoBehaviour
 
 	void init()
 	{
-		int py1 = 1;
+		int starLevel = 1;
 		switch(GameManager.Instance.getSelectLevel())
 		{
 		case 1: 
 			if(GameManager.Instance.getLevel1Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel1Star()+1;
+				starLevel = GameManager.Instance.getLevel1Star()+1;
 			}
 			break;
 		case 2: 
 			if(GameManager.Instance.getLevel2Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel2Star()+1;
+				starLevel = GameManager.Instance.getLevel2Star()+1;
 			}
 			break;
 		case 3: 
 			if(GameManager.Instance.getLevel3Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel3Star()+1;
+				starLevel = GameManager.Instance.getLevel3Star()+1;
 			}
 			break;
 		case 4: 
 			if(GameManager.Instance.getLevel4Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel4Star()+1;
+				starLevel = GameManager.Instance.getLevel4Star()+1;
 			}
 			break;
 		case 5: 
 			if(GameManager.Instance.getLevel5Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel5Star()+1;
+				starLevel = GameManager.Instance.getLevel5Star()+1;
 			}
 			break;
 		case 6: 
 			if(GameManager.Instance.getLevel6Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel6Star()+1;
+				starLevel = GameManager.Instance.getLevel6Star()+1;
 			}
 			break;
 		case 7: 
 			if(GameManager.Instance.getLevel7Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel7Star()+1;
+				starLevel = GameManager.Instance.getLevel7Star()+1;
 			}
 			break;
 		case 8: 
 			if(GameManager.Instance.getLevel8Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel8Star()+1;
+				starLevel = GameManager.Instance.getLevel8Star()+1;
 			}
 			break;
 		
 		case 9: 
 			if(GameManager.Instance.getLevel9Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel9Star()+1;
+				starLevel = GameManager.Instance.getLevel9Star()+1;
 			}
 			break;
 		case 10: 
 			if(GameManager.Instance.getLevel10Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel10Star()+1;
+				starLevel = GameManager.Instance.getLevel10Star()+1;
 			}
 			break;
 		case 11: 
 			if(GameManager.Instance.getLevel11Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel11Star()+1;
+				starLevel = GameManager.Instance.getLevel11Star()+1;
 			}
 			break;
 		case 12: 
 			if(GameManager.Instance.getLevel12Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel12Star()+1;
+				starLevel = GameManager.Instance.getLevel12Star()+1;
 			}
 			break;
 		case 13: 
 			if(GameManager.Instance.getLevel13Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel13Star()+1;
+				starLevel = GameManager.Instance.getLevel13Star()+1;
 			}
 			break;
 		case 14: 
 			if(GameManager.Instance.getLevel14Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel14Star()+1;
+				starLevel = GameManager.Instance.getLevel14Star()+1;
 			}
 			break;
 		case 15: 
 			if(GameManager.Instance.getLevel15Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel15Star()+1;
+				starLevel = GameManager.Instance.getLevel15Star()+1;
 			}
 			break;
 		case 16: 
 			if(GameManager.Instance.getLevel16Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel16Star()+1;
+				starLevel = GameManager.Instance.getLevel16Star()+1;
 			}
 			break;
 		case 17: 
 			if(GameManager.Instance.getLevel17Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel17Star()+1;
+				starLevel = GameManager.Instance.getLevel17Star()+1;
 			}
 			break;
 		case 18: 
 			if(GameManager.Instance.getLevel18Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel18Star()+1;
+				starLevel = GameManager.Instance.getLevel18Star()+1;
 			}
 			break;
 		case 19: 
 			if(GameManager.Instance.getLevel19Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel19Star()+1;
+				starLevel = GameManager.Instance.getLevel19Star()+1;
 			}
 			break;
 		case 20: 
 			if(GameManager.Instance.getLevel20Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel20Star()+1;
+				starLevel = GameManager.Instance.getLevel20Star()+1;
 			}
 			break;
 
@@ -276,203 +276,203 @@ public class zhongDu : MonoBehaviour
 		case 21: 
 			if(GameManager.Instance.getLevel21Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel21Star()+1;
+				starLevel = GameManager.Instance.getLevel21Star()+1;
 			}
 			break;
 		case 22: 
 			if(GameManager.Instance.getLevel22Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel22Star()+1;
+				starLevel = GameManager.Instance.getLevel22Star()+1;
 			}
 			break;
 		case 23: 
 			if(GameManager.Instance.getLevel23Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel23Star()+1;
+				starLevel = GameManager.Instance.getLevel23Star()+1;
 			}
 			break;
 		case 24: 
 			if(GameManager.Instance.getLevel24Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel24Star()+1;
+				starLevel = GameManager.Instance.getLevel24Star()+1;
 			}
 			break;
 		case 25: 
 			if(GameManager.Instance.getLevel25Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel25Star()+1;
+				starLevel = GameManager.Instance.getLevel25Star()+1;
 			}
 			break;
 		case 26: 
 			if(GameManager.Instance.getLevel26Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel26Star()+1;
+				starLevel = GameManager.Instance.getLevel26Star()+1;
 			}
 			break;
 		case 27: 
 			if(GameManager.Instance.getLevel27Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel27Star()+1;
+				starLevel = GameManager.Instance.getLevel27Star()+1;
 			}
 			break;
 		case 28: 
 			if(GameManager.Instance.getLevel28Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel28Star()+1;
+				starLevel = GameManager.Instance.getLevel28Star()+1;
 			}
 			break;
 		
 		case 29: 
 			if(GameManager.Instance.getLevel29Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel29Star()+1;
+				starLevel = GameManager.Instance.getLevel29Star()+1;
 			}
 			break;
 		case 30: 
 			if(GameManager.Instance.getLevel30Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel30Star()+1;
+				starLevel = GameManager.Instance.getLevel30Star()+1;
 			}
 			break;
 		case 31: 
 			if(GameManager.Instance.getLevel31Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel31Star()+1;
+				starLevel = GameManager.Instance.getLevel31Star()+1;
 			}
 			break;
 		case 32: 
 			if(GameManager.Instance.getLevel32Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel32Star()+1;
+				starLevel = GameManager.Instance.getLevel32Star()+1;
 			}
 			break;
 		case 33: 
 			if(GameManager.Instance.getLevel33Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel33Star()+1;
+				starLevel = GameManager.Instance.getLevel33Star()+1;
 			}
 			break;
 		case 34: 
 			if(GameManager.Instance.getLevel34Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel34Star()+1;
+				starLevel = GameManager.Instance.getLevel34Star()+1;
 			}
 			break;
 		case 35: 
 			if(GameManager.Instance.getLevel35Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel35Star()+1;
+				starLevel = GameManager.Instance.getLevel35Star()+1;
 			}
 			break;
 		case 36: 
 			if(GameManager.Instance.getLevel36Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel36Star()+1;
+				starLevel = GameManager.Instance.getLevel36Star()+1;
 			}
 			break;
 		case 37: 
 			if(GameManager.Instance.getLevel37Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel37Star()+1;
+				starLevel = GameManager.Instance.getLevel37Star()+1;
 			}
 			break;
 		case 38: 
 			if(GameManager.Instance.getLevel38Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel38Star()+1;
+				starLevel = GameManager.Instance.getLevel38Star()+1;
 			}
 			break;
 		
 		case 39: 
 			if(GameManager.Instance.getLevel39Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel39Star()+1;
+				starLevel = GameManager.Instance.getLevel39Star()+1;
 			}
 			break;
 		case 40: 
 			if(GameManager.Instance.getLevel40Star() >= 3)
 			{
-				py1 = 3;
+				starLevel = 3;
 			}
 			else
 			{
-				py1 = GameManager.Instance.getLevel40Star()+1;
+				starLevel = GameManager.Instance.getLevel40Star()+1;
 			}
 			break;
 			
@@ -480,171 +480,171 @@ public class zhongDu : MonoBehaviour
 
 		if(GameManager.Instance.getSelectLevel() <= 8)
 		{
-			py1 = (py1)*2+2;
+			starLevel = (starLevel)*2+2;
 		}
 		else if(GameManager.Instance.getSelectLevel() >8 && GameManager.Instance.getSelectLevel() <=16)
 		{
-			py1 = (py1)*5+5;
+			starLevel = (starLevel)*5+5;
 		}
 		else if(GameManager.Instance.getSelectLevel() >16 && GameManager.Instance.getSelectLevel() <=20)
 		{
-			py1 = (py1)*10+10;
+			starLevel = (starLevel)*10+10;
 		}
 
 		if(direnBlood.name.Contains("Yazi") == true)
 		{
-			direnBooldZhi = util.Instance.diren1Yazi+py1;
+			direnBooldZhi = util.Instance.diren1Yazi+starLevel;
 		}
 		else if(direnBlood.name.Contains("xiong") == true)
 		{
-			direnBooldZhi = util.Instance.diren2Xiong+py1;
+			direnBooldZhi = util.Instance.diren2Xiong+starLevel;
 		}
 		else if(direnBlood.name.Contains("Dujiao") == true)
 		{
-			direnBooldZhi = util.Instance.diren3Dujiaoshou+py1;
+			direnBooldZhi = util.Instance.diren3Dujiaoshou+starLevel;
 		}
 		else if(direnBlood.name.Contains("Yezhu") == true)
 		{
-			direnBooldZhi = util.Instance.diren4Yezhu+py1;
+			direnBooldZhi = util.Instance.diren4Yezhu+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnMogu_") == true)
 		{
-			direnBooldZhi = util.Instance.diren5Mogu+py1;
+			direnBooldZhi = util.Instance.diren5Mogu+starLevel;
 		}
 		else if(direnBlood.name.Contains("houzi") == true)
 		{
-			direnBooldZhi = util.Instance.diren6Houzi+py1;
+			direnBooldZhi = util.Instance.diren6Houzi+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnShe") == true)
 		{
-			direnBooldZhi = util.Instance.diren7She+py1;
+			direnBooldZhi = util.Instance.diren7She+starLevel;
 		}
 		else if(direnBlood.name.Contains("boss1") == true)
 		{
-			direnBooldZhi = util.Instance.direnBoss1+py1;
+			direnBooldZhi = util.Instance.direnBoss1+starLevel;
 		}
 
 		else if(direnBlood.name.Contains("MoGuDa") == true)
 		{
-			direnBooldZhi = util.Instance.diren9MoGuDa+py1;
+			direnBooldZhi = util.Instance.diren9MoGuDa+starLevel;
 		}
 		else if(direnBlood.name.Contains("QiE_") == true)
 		{
-			direnBooldZhi = util.Instance.diren10QiE+py1;
+			direnBooldZhi = util.Instance.diren10QiE+starLevel;
 		}
 		else if(direnBlood.name.Contains("NaoZhong") == true)
 		{
-			direnBooldZhi = util.Instance.diren11NaoZhong+py1;
+			direnBooldZhi = util.Instance.diren11NaoZhong+starLevel;
 		}
 		else if(direnBlood.name.Contains("Gou") == true)
 		{
-			direnBooldZhi = util.Instance.diren12Gou+py1;
+			direnBooldZhi = util.Instance.diren12Gou+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnZhu") == true && direnBlood.name.Contains("direnZhuangJiaYouLing") == false)
 		{
-			direnBooldZhi = util.Instance.diren13Zhu+py1;
+			direnBooldZhi = util.Instance.diren13Zhu+starLevel;
 		}
 		else if(direnBlood.name.Contains("Lang") == true)
 		{
-			direnBooldZhi = util.Instance.diren14Lang+py1;
+			direnBooldZhi = util.Instance.diren14Lang+starLevel;
 		}
 		else if(direnBlood.name.Contains("QiEKuijia") == true)
 		{
-			direnBooldZhi = util.Instance.diren15QiEKuiJia+py1;
+			direnBooldZhi = util.Instance.diren15QiEKuiJia+starLevel;
 		}
 		else if(direnBlood.name.Contains("boss2") == true)
 		{
-			direnBooldZhi = util.Instance.direnBoss2+py1;
+			direnBooldZhi = util.Instance.direnBoss2+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnYouLing") == true)
 		{
-			direnBooldZhi = util.Instance.diren17YouLing+py1;
+			direnBooldZhi = util.Instance.diren17YouLing+starLevel;
 		}
 		else if(direnBlood.name.Contains("Niao") == true)
 		{
-			direnBooldZhi = util.Instance.diren18Niao+py1;
+			direnBooldZhi = util.Instance.diren18Niao+starLevel;
 		}
 		else if(direnBlood.name.Contains("DaYouLing") == true)
 		{
-			direnBooldZhi = util.Instance.diren19DaYouLing+py1;
+			direnBooldZhi = util.Instance.diren19DaYouLing+starLevel;
 		}
 		else if(direnBlood.name.Contains("HeiYouLing") == true)
 		{
-			direnBooldZhi = util.Instance.diren20HeiYouLing+py1;
+			direnBooldZhi = util.Instance.diren20HeiYouLing+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnHeiTieZhu") == true)
 		{
-			direnBooldZhi = util.Instance.diren21TieZhu+py1;
+			direnBooldZhi = util.Instance.diren21TieZhu+starLevel;
 		}
 		else if(direnBlood.name.Contains("boss3") == true)
 		{
-			direnBooldZhi = util.Instance.direnBoss3+py1;
+			direnBooldZhi = util.Instance.direnBoss3+starLevel;
 		}
 
 		else if(direnBlood.name.Contains("direnTuDou") == true)
 		{
-			direnBooldZhi = util.Instance.diren25Tudou+py1;
+			direnBooldZhi = util.Instance.diren25Tudou+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnTuTu") == true)
 		{
-			direnBooldZhi = util.Instance.diren26TuTu+py1;
+			direnBooldZhi = util.Instance.diren26TuTu+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnMengNiu") == true)
 		{
-			direnBooldZhi = util.Instance.diren27MengNiu+py1;
+			direnBooldZhi = util.Instance.diren27MengNiu+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnQimaXiong") == true)
 		{
-			direnBooldZhi = util.Instance.diren28QimaXiong+py1;
+			direnBooldZhi = util.Instance.diren28QimaXiong+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnLanSe") == true)
 		{
-			direnBooldZhi = util.Instance.diren29LanSe+py1;
+			direnBooldZhi = util.Instance.diren29LanSe+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnPiao") == true)
 		{
-			direnBooldZhi = util.Instance.diren30Piao+py1;
+			direnBooldZhi = util.Instance.diren30Piao+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnHongSe") == true)
 		{
-			direnBooldZhi = util.Instance.diren31HongSe+py1;
+			direnBooldZhi = util.Instance.diren31HongSe+starLevel;
 		}
 		else if(direnBlood.name.Contains("boss4") == true)
 		{
-			direnBooldZhi = util.Instance.direnBoss4+py1;
+			direnBooldZhi = util.Instance.direnBoss4+starLevel;
 		}
 
 		else if(direnBlood.name.Contains("direnWaiXingRen") == true)
 		{
-			direnBooldZhi = util.Instance.diren33WaiXingRen+py1;
+			direnBooldZhi = util.Instance.diren33WaiXingRen+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnHeiHeMa") == true)
 		{
-			direnBooldZhi = util.Instance.diren34HeiHeMa+py1;
+			direnBooldZhi = util.Instance.diren34HeiHeMa+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnShangZhong") == true)
 		{
-			direnBooldZhi = util.Instance.diren35ShangZhong+py1;
+			direnBooldZhi = util.Instance.diren35ShangZhong+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnHeiLong") == true)
 		{
-			direnBooldZhi = util.Instance.diren36HeiLong+py1;
+			direnBooldZhi = util.Instance.diren36HeiLong+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnHeiErMo") == true)
 		{
-			direnBooldZhi = util.Instance.diren37HeiErMo+py1;
+			direnBooldZhi = util.Instance.diren37HeiErMo+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnZhuangJiaYouLing") == true)
 		{
-			direnBooldZhi = util.Instance.diren38ZhuangJiaYouLing+py1;
+			direnBooldZhi = util.Instance.diren38ZhuangJiaYouLing+starLevel;
 		}
 		else if(direnBlood.name.Contains("direnJingCha") == true)
 		{
-			direnBooldZhi = util.Instance.diren39JingCha+py1;
+			direnBooldZhi = util.Instance.diren39JingCha+starLevel;
 		}
 		else if(direnBlood.name.Contains("boss5") == true)
 		{
-			direnBooldZhi = util.Instance.direnBoss5+py1;
+			direnBooldZhi = util.Instance.direnBoss5+starLevel;
 		}
 
 		else 
