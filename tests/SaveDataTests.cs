@@ -46,27 +46,33 @@ public class SaveDataTests : Scene
         Assert.Equal(500, Coins());
         Assert.Equal(5, third.getHongXinHome());
         Assert.Equal(0, third.getWanjiaFenShu1() + third.getWanjiaFenShu2());
+        third.reduceHongXinHome(2);
+        third.addHongXinHome(3);
+        Assert.Equal(3, third.getHongXinHome());
 
         new Tuning().Load();
-        Tuning tuning = new Tuning { speed = 1.5, steps = new[] { 0.25, 2 }, lives = 3 };
+        Tuning tuning = new Tuning { speed = 1.5, steps = new[] { 0.25, 2 }, lives = 3, marks = new short[] { 4, 7 } };
         tuning.Save();
         Tuning loaded = new Tuning();
         loaded.Load();
         Assert.Equal(1.5, loaded.speed);
         Assert.Equal(new[] { 0.25, 2 }, loaded.steps);
         Assert.Equal(3, loaded.lives);
+        Assert.Equal(new short[] { 4, 7 }, loaded.marks);
     }
 
-    // Saved data of another kind, with the double, double array and short properties MySerializable takes.
+    // Saved data of another kind, with the double, double array, short and short array properties MySerializable takes.
     class Tuning : MySerializable
     {
         public double speed { get; set; }
         public double[] steps { get; set; }
         public short lives { get; set; }
+        public short[] marks { get; set; }
 
         public Tuning()
         {
             steps = new double[2];
+            marks = new short[2];
         }
     }
 }

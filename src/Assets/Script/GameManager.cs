@@ -2651,7 +2651,7 @@ public class GameManager : MonoBehaviour {
 
     public void addHongXinHome(int shuliang)
     {
-        if (this.data.hongxinHome + 1 <= 5)
+        if (this.data.hongxinHome + shuliang <= 5)
         {
             this.data.hongxinHome += shuliang;
             this.data.Save();

@@ -48,7 +48,7 @@ public class MySerializable
         {
             pi.SetValue(this, PlayerPrefs.GetString(pi.Name), null);
         }
-        else if (pi.PropertyType == typeof(int[]))
+        else if (pi.PropertyType == typeof(int[]) || pi.PropertyType == typeof(short[]))
         {
 
             Array array = pi.GetValue(this, null) as Array;
@@ -59,7 +59,7 @@ public class MySerializable
                 for (int i = 0; i < length; i++)
                 {
                     string itemName = pi.Name + i.ToString();
-                    array.SetValue(PlayerPrefs.GetInt(itemName), i);
+                    array.SetValue(Convert.ChangeType(PlayerPrefs.GetInt(itemName), pi.PropertyType.GetElementType()), i);
                 }
             }
         }
