@@ -90,7 +90,7 @@ public class BattleTests : Scene
 
         Hit(enemy, Weapon("huoyu_1"));
         Assert.Equal(1 - 15f / 23 - 10.2f / 23, Bar(enemy), 4);
-        Assert.Equal("-14", enemy.xueLiang.text);
+        Assert.Equal("-10", enemy.xueLiang.text);
 
         Wait(0.2f);
         Hit(enemy, Weapon("1_putong"));
@@ -104,6 +104,11 @@ public class BattleTests : Scene
         Wait(0.6f);
         Hit(ghost, Weapon("1_putong"));
         Assert.Equal(1 - 5f / 80, Bar(ghost), 4);
+
+        direnBlood cleared = Enemy(Group(), "direnYazi_0");
+        Wait(0.6f);
+        Hit(cleared, Weapon("qingguai", "qingguai"));
+        Assert.False(cleared);
     }
 
     [Fact]
@@ -122,6 +127,10 @@ public class BattleTests : Scene
         float x = enemy.transform.position.x;
         Frames(1);
         Assert.Equal(x - 0.003f + 0.002f, enemy.transform.position.x, 5);
+        Wait(0.2f);
+        Hit(enemy, Weapon("1_putong"));
+        Wait(0.1f);
+        Assert.True(enemy.bing.activeSelf);
         Wait(3f);
         Assert.Equal(Color.white, enemy.GetComponent<SpriteRenderer>().color);
         Assert.False(enemy.bing.activeSelf);

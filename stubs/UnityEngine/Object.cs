@@ -439,6 +439,11 @@ namespace UnityEngine
             PlayerLoop.CancelInvoke(this, methodName);
         }
 
+        public bool IsInvoking(string methodName)
+        {
+            return PlayerLoop.IsInvoking(this, methodName);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return PlayerLoop.StartCoroutine(this, routine);

@@ -267,6 +267,11 @@ namespace UnityEngine
             invokes.RemoveAll(p => p.owner == (Object)owner && p.methodName == methodName);
         }
 
+        internal static bool IsInvoking(MonoBehaviour owner, string methodName)
+        {
+            return invokes.Exists(p => p.owner == (Object)owner && p.methodName == methodName);
+        }
+
         static void RunInvokes()
         {
             while (true)

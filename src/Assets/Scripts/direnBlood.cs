@@ -162,7 +162,7 @@ public class direnBlood : MonoBehaviour {
 
 
 		tempBoold = boold.transform.localScale.x;
-		if (tempBoold >= 0) {
+		if (tempBoold > 0) {
 			boold.transform.localScale = new Vector3 (tempBoold, boold.transform.localScale.y, boold.transform.localScale.z);
 		} else if (tempBoold <= 0) {
             foreach (Transform a in transform)//循环遍历
@@ -180,7 +180,7 @@ public class direnBlood : MonoBehaviour {
 		gameObject.GetComponent<Collider2D>().enabled = true;
 	}
 	private void resumeColor() {
-		if (isBing) {
+		if (isBing && !IsInvoking ("resumeColor")) {
 			bing.SetActive (false);
 			if (gameObject.name.Contains ("boss1")) {
 				speed = util.Instance.direnBoss1Speed;
@@ -236,7 +236,7 @@ public class direnBlood : MonoBehaviour {
         else if (obj.name.Contains("huoyu_1"))
         {
 			Vector3 pos = transform.position;
-			xueLiang.text = ("-" + (int)(util.Instance.huoyu + direnBooldZhi / 5f));
+			xueLiang.text = ("-" + (int)(util.Instance.huoyu + 0.2f));
 			tempObj = Instantiate(diaoXueWenZi, pos, Quaternion.identity) as GameObject;
 			tempObj.transform.parent = util.Instance.tempRoot.transform;
 			if (gameObject.name.Contains ("boss")) {

@@ -29,7 +29,7 @@ public class zhongDu : MonoBehaviour
 		direnBlood.boold.transform.localScale = new Vector3(direnBlood.boold.transform.localScale.x-reduceBlood(),direnBlood.boold.transform.localScale.y,direnBlood.boold.transform.localScale.z);
 		direnBlood.GetComponent<SpriteRenderer>().color = Color.green;
 		tempBoold = direnBlood.boold.transform.localScale.x;
-		if(tempBoold >= 0)
+		if(tempBoold > 0)
 		{
 			direnBlood.boold.transform.localScale  = new Vector3(tempBoold,direnBlood.boold.transform.localScale.y,direnBlood.boold.transform.localScale.z);
 		}
