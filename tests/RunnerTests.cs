@@ -109,11 +109,16 @@ public class RunnerTests : Scene
         Frames(1);
         Assert.Equal(13f, body.velocity.y);
         Assert.Equal(1, Played("jump"));
+        GameManager.Instance.setIsOpenEffectSound(false);
+        Click(jump);
+        Frames(1);
+        Assert.Equal(1, Played("jump"));
 
         GameObject slide = Make<heroSlide>("slideButton", s => { s.hero = hero; s.jumpSoundEffectClips = new[] { Clip("slide") }; }).gameObject;
         slide.SendMessage("OnPress", true);
         slide.SendMessage("OnPress", false);
-        Assert.Equal(new[] { "jump", "slide", "run" }, animator.triggers);
+        Assert.Equal(new[] { "jump", "jump", "slide", "run" }, animator.triggers);
+        Assert.Equal(0, Played("slide"));
 
         GameObject[] buttons = Enumerable.Range(1, 5).Select(i => Obj("jump" + i)).ToArray();
         foreach (GameObject b in buttons)
@@ -417,7 +422,7 @@ public class RunnerTests : Scene
         Assert.NotEqual(shown, label.text);
 
         PlayerLoop.ClickButton("暂停");
-        Frames(1);
+        Frames(2);
         before = clock.GetTimeSpan();
         Thread.Sleep(200);
         PlayerLoop.ClickButton("继续");

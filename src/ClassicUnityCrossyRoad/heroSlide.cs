@@ -33,7 +33,8 @@ public class heroSlide : MonoBehaviour
 		{
 				if (isDown) {
 						int sound = Random.Range (0, jumpSoundEffectClips.Length);
-						AudioSource.PlayClipAtPoint (jumpSoundEffectClips [sound], transform.position);
+						if (GameManager.Instance.getIsOpenEffectSound ())
+								AudioSource.PlayClipAtPoint (jumpSoundEffectClips [sound], transform.position);
 						hero_animator.SetTrigger ("slide");
 				} else if (!isDown) {
 						hero_animator.SetTrigger ("run");

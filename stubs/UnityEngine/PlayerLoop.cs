@@ -23,6 +23,7 @@ namespace UnityEngine
         static readonly List<Pending> invokes = new List<Pending>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> released = new HashSet<KeyCode>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
         static string clickedButton;
@@ -43,6 +44,7 @@ namespace UnityEngine
             invokes.Clear();
             coroutines.Clear();
             keys.Clear();
+            released.Clear();
             axes.Clear();
             billingRequests.Clear();
             clickedButton = null;
@@ -61,9 +63,9 @@ namespace UnityEngine
             {
                 keys.Add(key);
             }
-            else
+            else if (keys.Remove(key))
             {
-                keys.Remove(key);
+                released.Add(key);
             }
         }
 
@@ -102,6 +104,7 @@ namespace UnityEngine
             RunCoroutines();
             CallAll("OnGUI");
             clickedButton = null;
+            released.Clear();
         }
 
         // Runs frames of the given length until the given time has passed.
@@ -121,6 +124,11 @@ namespace UnityEngine
         internal static bool IsHeld(KeyCode key)
         {
             return keys.Contains(key);
+        }
+
+        internal static bool IsReleased(KeyCode key)
+        {
+            return released.Contains(key);
         }
 
         internal static float Axis(string axisName)

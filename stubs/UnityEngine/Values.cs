@@ -167,6 +167,11 @@ namespace UnityEngine
             return PlayerLoop.IsHeld(key);
         }
 
+        public static bool GetKeyUp(KeyCode key)
+        {
+            return PlayerLoop.IsReleased(key);
+        }
+
         public static float GetAxis(string axisName)
         {
             return PlayerLoop.Axis(axisName);

@@ -24,7 +24,8 @@ public class heroJump : MonoBehaviour {
 		if(jump)
 		{
 			int sound = Random.Range(0,jumpSoundEffectClips.Length);
-			AudioSource.PlayClipAtPoint (jumpSoundEffectClips[sound],transform.position);
+			if (GameManager.Instance.getIsOpenEffectSound())
+				AudioSource.PlayClipAtPoint (jumpSoundEffectClips[sound],transform.position);
 			hero_animator.SetTrigger("jump");
 			hero.rigidbody2D.velocity = new Vector2(0,13);
 			jump = false;

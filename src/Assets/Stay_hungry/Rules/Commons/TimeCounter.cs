@@ -65,7 +65,7 @@ public class TimeCounter : MonoBehaviour
         {
             this.PauseCount();
         }
-        else
+        else if (Input.GetKeyUp(KeyCode.Pause))
         {
             this.ContinueCount();
         }
